@@ -83,7 +83,7 @@ namespace DotNet1Deyken
 
         /// <summary>
         /// Removes only the first item equal to prs; with no Equals override that is reference
-        /// equality, and a missing item is ignored.
+        /// equality, and a missing item throws ArgumentException.
         /// </summary>
         public void Cikart(Personel prs)
         {
