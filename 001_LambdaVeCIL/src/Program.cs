@@ -3,10 +3,7 @@ using System;
 namespace LambdaVeCIL
 {
 
-    /// <summary>
-    /// Parameters named T1 and T2 are values, not extra type parameters.
-    /// </summary>
-    delegate T IslemHandler<T>(T T1, T T2);
+    delegate T IslemHandler<T>(T x, T y);
 
     class Program
     {
