@@ -8,9 +8,9 @@ namespace DotNet2Deyken
         #region Lambda Delegate'ler
 
         // liste içinde arama yapmaya yarayacak delegate metot bildirimlerimiz
-        private static KontrolHandler<Personel> _yazilimDuyancalari;
-        private static KontrolHandler<Personel> _subatDogumlulari;
-        private static KontrolHandler<Personel> _FebruaryYazilimcilari;
+        private static KontrolHandler<Personel> _yazilimlilari;
+        private static KontrolHandler<Personel> _subatAylilari;
+        private static KontrolHandler<Personel> _maasliYazilimcilari;
 
         #endregion
 
@@ -105,27 +105,26 @@ namespace DotNet2Deyken
 
             #region Kontrol Metotlarının Yüklenmesi (Lambda İle)
 
-            _yazilimDuyancalari = (Personel p) =>
+            _yazilimlilari = (Personel p) =>
             {
                 return p.Bolumu == Departman.Yazilim;
-            }; // _yazilimDuyancalari
+            }; // _yazilimlilari
 
 
             // Tests only the month of the start date, so the year is ignored; 1989-02-03,
             // 1990-02-04 and 1975-02-07 all match.
-            _subatDogumlulari = (Personel p) =>
+            _subatAylilari = (Personel p) =>
             {
                 return p.GirisTarihi.Month == 2;
-            }; // _subatDogumlulari
+            }; // _subatAylilari
 
 
-            // Despite the name, this checks salary and department and never looks at the month.
-            // The bound is inclusive, so exactly 1000.0 passes; 1250.0 passes but 750.0 and 650.0
-            // do not.
-            _FebruaryYazilimcilari = (Personel p) =>
+            // The salary bound is inclusive, so exactly 1000.0 passes; 1250.0 passes but 750.0 and
+            // 650.0 do not.
+            _maasliYazilimcilari = (Personel p) =>
             {
                 return p.Maas >= 1000.0 && p.Bolumu == Departman.Yazilim;    
-            }; // _FebruaryYazilimcilari
+            }; // _maasliYazilimcilari
             
             #endregion
 
@@ -136,11 +135,11 @@ namespace DotNet2Deyken
             #region Filtreleme ve Ekrana Yazdırma
 
             // yeni listelerin üretilmesi
-            List<Personel> _yazilimlilar = Program.Bul<Personel>(_tumPersonel, _yazilimDuyancalari);
-            List<Personel> _SubatAylilar = Program.Bul<Personel>(_tumPersonel, _subatDogumlulari);
+            List<Personel> _yazilimlilar = Program.Bul<Personel>(_tumPersonel, _yazilimlilari);
+            List<Personel> _SubatAylilar = Program.Bul<Personel>(_tumPersonel, _subatAylilari);
             // Each filter runs over the full list, not over a previous result, so a person can
             // appear in more than one printed list.
-            List<Personel> _maasliYazilimcilar = Program.Bul<Personel>(_tumPersonel, Program._FebruaryYazilimcilari);
+            List<Personel> _maasliYazilimcilar = Program.Bul<Personel>(_tumPersonel, Program._maasliYazilimcilari);
 
 
             // üretilen listelerin ekrana yazdırılması
