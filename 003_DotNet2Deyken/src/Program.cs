@@ -19,7 +19,7 @@ namespace DotNet2Deyken
 
         
 
-        // Bu metot verilen filtreye göre uygun kayıtların bulunduðu yeni bir liste döndürmeye yarar...
+        // Bu metot verilen filtreye göre uygun kayıtların bulunduğu yeni bir liste döndürmeye yarar...
         private static List<T> Bul<T>(List<T> liste, KontrolHandler<T> handler)
         {
             List<T> _sonucListesi = new List<T>();
@@ -55,8 +55,8 @@ namespace DotNet2Deyken
             // tüm personelin bulunduğu bir ana liste üretelim
             List<Personel> _tumPersonel = new List<Personel>();
 
-            // Ids are out of order on purpose or not, and every filtered list keeps this insertion
-            // order rather than sorting by id.
+            // Ids are out of order, and every filtered list keeps this insertion order rather than
+            // sorting by id.
             _tumPersonel.Add(
                 new Personel(1000, "Mayk", "Hemır", Departman.BilgiIslem, 1050.0, new DateTime(1979, 10, 1))
                 );
@@ -143,7 +143,7 @@ namespace DotNet2Deyken
 
 
             // üretilen listelerin ekrana yazdırılması
-            // Lambda metotlarının gelen personellere uygulanxması yani...
+            // Lambda metotlarının gelen personellere uygulanması yani...
 
             Program.Listele<Personel>(_yazilimlilar);
             Program.Listele<Personel>(_SubatAylilar);
