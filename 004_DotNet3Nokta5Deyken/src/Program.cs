@@ -45,10 +45,10 @@ namespace DotNet3Nokta5Deyken
 			var ySonuc = liste.Where(p => p.Bolumu == Departman.Yazilim).Sum(p => p.Maas);
 			Console.WriteLine(ySonuc.ToString("C2"));
 
-			// Counts across the whole list, not just Yazilim. Strict > 2000 gives 53000, 13500,
-			// 2250, 2250 and 3500, so 5.
-			var yazilimOlanlar = liste.Aggregate(0, (toplam, p) => { if (p.Maas > 2000) { toplam = toplam + 1; }; return toplam; });
-			Console.WriteLine(yazilimOlanlar.ToString());
+			// Counts across the whole list. Strict > 2000 gives 53000, 13500, 2250, 2250 and 3500,
+			// so 5.
+			var maasi2000UzerindeOlanlar = liste.Aggregate(0, (toplam, p) => { if (p.Maas > 2000) { toplam = toplam + 1; }; return toplam; });
+			Console.WriteLine(maasi2000UzerindeOlanlar.ToString());
 			
 		}
 
